@@ -1200,6 +1200,8 @@ namespace MustahsilOdeme
             string sms_user = MyIni.Read("Sms", "sms_user");
             string sms_parola = MyIni.Read("Sms", "sms_parola");
             string sms_baslik = MyIni.Read("Sms", "sms_baslik");
+            // The gateway's address; the fixed one unless the settings name another.
+            string sms_url = MyIni.Read("Sms", "sms_url");
 
 
             if (sms_user.Equals(""))
@@ -1278,7 +1280,7 @@ namespace MustahsilOdeme
             WebClient client = new WebClient();
             client.Headers.Add("Content-Type", "text/xml; charset=UTF-8");
             byte[] requestByteArray = Encoding.UTF8.GetBytes(mesaj);
-            byte[] responseByteArray = client.UploadData("https://smsgw.mutlucell.com/smsgw-ws/sndblkex", "POST", requestByteArray);
+            byte[] responseByteArray = client.UploadData(sms_url.Equals("") ? "https://smsgw.mutlucell.com/smsgw-ws/sndblkex" : sms_url, "POST", requestByteArray);
             string response = Encoding.UTF8.GetString(responseByteArray);
 
 

@@ -1,0 +1,207 @@
+// Stands in for the DevExpress WinForms controls: the bar manager (XtraBars), shown as a ToolStrip in the top dock control.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraBars
+{
+    public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
+    public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
+    public enum BarButtonStyle { Default, DropDown, Check, CheckDropDown }
+
+    public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
+    public class ItemClickEventArgs : EventArgs
+    {
+        public ItemClickEventArgs(BarItem item) { Item = item; }
+        public BarItem Item { get; }
+    }
+
+    // Builds one ToolStrip of all bars' links (and the unlinked static items, on the right) once its Form is set.
+    public class BarManager : Component, ISupportInitialize
+    {
+        Control form;
+        int init;
+        ToolStrip strip;
+        public BarManager() { Bars.Changed += (s, e) => Build(); Items.Changed += (s, e) => Build(); }
+        public BarManager(IContainer container) : this() { container?.Add(this); }
+        public NotifyingList<Bar> Bars { get; } = new NotifyingList<Bar>();
+        public NotifyingList<BarDockControl> DockControls { get; } = new NotifyingList<BarDockControl>();
+        public NotifyingList<BarItem> Items { get; } = new NotifyingList<BarItem>();
+        public NotifyingList<RepositoryItem> RepositoryItems { get; } = new NotifyingList<RepositoryItem>();
+        public int MaxItemId { get; set; }
+        public Control Form { get => form; set { form = value; Build(); } }
+        public void BeginInit() => init++;
+        public void EndInit() { init--; Build(); }
+
+        internal void Build()
+        {
+            foreach (var b in Bars) b.Manager = this;
+            if (init > 0 || form == null) return;
+            if (strip == null)
+            {
+                strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new Size(32, 32), Dock = DockStyle.Fill };
+                var dock = DockControls.FirstOrDefault(d => d.Dock == DockStyle.Top);
+                if (dock == null) { strip.Dock = DockStyle.Top; form.Controls.Add(strip); }
+                else dock.Controls.Add(strip);
+            }
+            strip.SuspendLayout();
+            strip.Items.Clear();
+            var linked = Bars.SelectMany(b => b.LinksPersistInfo).ToList();
+            foreach (var l in linked)
+            {
+                if (l.BeginGroup && strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
+                strip.Items.Add(l.Item.CreateStripItem());
+            }
+            foreach (var s in Items.OfType<BarStaticItem>().Where(i => !linked.Any(l => l.Item == i)))
+            {
+                var t = s.CreateStripItem();
+                t.Alignment = ToolStripItemAlignment.Right;
+                strip.Items.Add(t);
+            }
+            strip.ResumeLayout();
+            if (strip.Parent is BarDockControl dc) dc.Height = strip.PreferredSize.Height;
+        }
+
+        internal void HidePopups(PopupControlContainer except)
+        {
+            foreach (var i in Items.OfType<BarButtonItem>())
+                if (i.DropDownControl != null && i.DropDownControl != except) i.DropDownControl.HidePopup();
+        }
+    }
+
+    public class BarOptions
+    {
+        public bool AllowQuickCustomization { get; set; } = true;
+        public bool DrawDragBorder { get; set; } = true;
+        public bool RotateWhenVertical { get; set; } = true;
+        public bool UseWholeRow { get; set; }
+    }
+
+    public class Bar
+    {
+        internal BarManager Manager;
+        public Bar() { LinksPersistInfo.Changed += (s, e) => Manager?.Build(); }
+        public string BarName { get; set; }
+        public string Text { get; set; }
+        public int DockCol { get; set; }
+        public int DockRow { get; set; }
+        public BarDockStyle DockStyle { get; set; }
+        public BarOptions OptionsBar { get; } = new BarOptions();
+        public NotifyingList<LinkPersistInfo> LinksPersistInfo { get; } = new NotifyingList<LinkPersistInfo>();
+    }
+
+    public class LinkPersistInfo
+    {
+        public LinkPersistInfo(BarItem item) : this(item, false) { }
+        public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
+        public BarItem Item { get; }
+        public bool BeginGroup { get; }
+    }
+
+    public class BarItem : Component
+    {
+        string caption;
+        internal ToolStripItem StripItem;
+        public string Caption { get => caption; set { caption = value; if (StripItem != null) StripItem.Text = value; } }
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public ImageOptions ImageOptions { get; } = new ImageOptions();
+        public BarItemPaintStyle PaintStyle { get; set; }
+        public Size Size { get; set; }
+        public event ItemClickEventHandler ItemClick;
+
+        // Does what a user's click on the item does.
+        public virtual void PerformClick() => ItemClick?.Invoke(this, new ItemClickEventArgs(this));
+
+        internal virtual ToolStripItem CreateStripItem()
+        {
+            var b = new ToolStripButton(caption, ImageOptions.LargeImage ?? ImageOptions.Image)
+            {
+                Name = Name,
+                ImageScaling = ToolStripItemImageScaling.None,
+                TextImageRelation = TextImageRelation.ImageAboveText,
+                DisplayStyle = ToolStripItemDisplayStyle.ImageAndText
+            };
+            b.Click += (s, e) => PerformClick();
+            return StripItem = b;
+        }
+    }
+
+    public class BarButtonItem : BarItem
+    {
+        public bool ActAsDropDown { get; set; }
+        public BarButtonStyle ButtonStyle { get; set; }
+        // Shown under the item's button when it is clicked.
+        public PopupControlContainer DropDownControl { get; set; }
+
+        public override void PerformClick()
+        {
+            base.PerformClick();
+            var p = DropDownControl;
+            if (p == null) return;
+            if (p.Visible) { p.HidePopup(); return; }
+            p.Manager?.HidePopups(p);
+            var b = StripItem;
+            if (b?.Owner != null) p.ShowPopup(b.Owner.PointToScreen(new Point(b.Bounds.Left, b.Bounds.Bottom)));
+            else p.ShowPopup(p.Parent != null ? p.Parent.PointToScreen(Point.Empty) : Point.Empty);
+            if (b is ToolStripButton tb) tb.Checked = p.Visible;
+        }
+    }
+
+    public class BarLargeButtonItem : BarButtonItem
+    {
+        public Size MinSize { get; set; }
+        public Image LargeGlyphHot { get; set; }
+    }
+
+    public class BarStaticItem : BarItem
+    {
+        internal override ToolStripItem CreateStripItem() => StripItem = new ToolStripLabel(Caption) { Name = Name };
+    }
+
+    public class BarEditItem : BarItem
+    {
+        public RepositoryItem Edit { get; set; }
+    }
+
+    public class BarLinkContainerItem : BarItem { }
+    public class BarDockingMenuItem : BarItem { }
+
+    public class BarDockControl : Panel
+    {
+        public BarManager Manager { get; set; }
+    }
+
+    // A panel kept hidden on the form; ShowPopup places it at a screen point above the other controls.
+    public class PopupControlContainer : PanelControl
+    {
+        public PopupControlContainer() { }
+        public PopupControlContainer(IContainer container) : this() { container?.Add(this); }
+        public BarManager Manager { get; set; }
+
+        public void ShowPopup(Point screenPoint)
+        {
+            if (Parent != null)
+            {
+                var p = Parent.PointToClient(screenPoint);
+                p.X = Math.Max(0, Math.Min(p.X, Parent.ClientSize.Width - Width));
+                Location = p;
+            }
+            Visible = true;
+            BringToFront();
+        }
+
+        public void HidePopup()
+        {
+            Visible = false;
+            foreach (var i in Manager?.Items.OfType<BarButtonItem>() ?? Enumerable.Empty<BarButtonItem>())
+                if (i.DropDownControl == this && i.StripItem is ToolStripButton tb) tb.Checked = false;
+        }
+    }
+}
