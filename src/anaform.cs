@@ -477,17 +477,17 @@ namespace MustahsilOdeme
                             row2["BIRIMFIYAT"] = 0;
                             row2["ceptel"] = item.ceptel;
                             row2["ACIKLAMA1"] = "";
-                            row2["stopaj"] = "";
+                            row2["stopaj"] = "0";
                             row2["stopajyuzde"] = "";
-                            row2["borsa"] = "";
+                            row2["borsa"] = "0";
                             row2["borsayuzde"] = "";
-                            row2["bagkur"] = "";
+                            row2["bagkur"] = "0";
                             row2["bagkuryuzde"] = "";
-                            row2["ek3"] = "";
+                            row2["ek3"] = "0";
                             row2["ek3yuzde"] = "";
-                            row2["ek1"] = "";
+                            row2["ek1"] = "0";
                             row2["ek1yuzde"] = "";
-                            row2["komisyon"] = "";
+                            row2["komisyon"] = "0";
                             row2["komisyonyuzde"] = "";
 
 

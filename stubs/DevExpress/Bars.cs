@@ -1,4 +1,4 @@
-// Stands in for the DevExpress WinForms controls: the bar manager (XtraBars), shown as a ToolStrip in the top dock control.
+// Stands in for the DevExpress WinForms controls: the bar manager (XtraBars), shown as a row of buttons in the top dock control.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -22,12 +22,12 @@ namespace DevExpress.XtraBars
         public BarItem Item { get; }
     }
 
-    // Builds one ToolStrip of all bars' links (and the unlinked static items, on the right) once its Form is set.
+    // Once its Form is set, shows all bars' links as flat buttons in the top dock control (the unlinked static items as labels on the right).
     public class BarManager : Component, ISupportInitialize
     {
         Control form;
         int init;
-        ToolStrip strip;
+        Control host;
         public BarManager() { Bars.Changed += (s, e) => Build(); Items.Changed += (s, e) => Build(); }
         public BarManager(IContainer container) : this() { container?.Add(this); }
         public NotifyingList<Bar> Bars { get; } = new NotifyingList<Bar>();
@@ -43,29 +43,26 @@ namespace DevExpress.XtraBars
         {
             foreach (var b in Bars) b.Manager = this;
             if (init > 0 || form == null) return;
-            if (strip == null)
+            if (host == null)
             {
-                strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new Size(32, 32), Dock = DockStyle.Fill };
-                var dock = DockControls.FirstOrDefault(d => d.Dock == DockStyle.Top);
-                if (dock == null) { strip.Dock = DockStyle.Top; form.Controls.Add(strip); }
-                else dock.Controls.Add(strip);
+                host = DockControls.FirstOrDefault(d => d.Dock == DockStyle.Top) ?? new Panel { Dock = DockStyle.Top };
+                if (host.Parent == null) form.Controls.Add(host);
             }
-            strip.SuspendLayout();
-            strip.Items.Clear();
+            host.SuspendLayout();
+            host.Controls.Clear();
+            var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, WrapContents = false };
+            host.Controls.Add(flow);
             var linked = Bars.SelectMany(b => b.LinksPersistInfo).ToList();
             foreach (var l in linked)
             {
-                if (l.BeginGroup && strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
-                strip.Items.Add(l.Item.CreateStripItem());
+                var c = l.Item.CreateControl();
+                if (l.BeginGroup && flow.Controls.Count > 0) c.Margin = new Padding(10, 1, 1, 1);
+                flow.Controls.Add(c);
             }
-            foreach (var s in Items.OfType<BarStaticItem>().Where(i => !linked.Any(l => l.Item == i)))
-            {
-                var t = s.CreateStripItem();
-                t.Alignment = ToolStripItemAlignment.Right;
-                strip.Items.Add(t);
-            }
-            strip.ResumeLayout();
-            if (strip.Parent is BarDockControl dc) dc.Height = strip.PreferredSize.Height;
+            foreach (var i in Items.OfType<BarStaticItem>().Where(i => !linked.Any(l => l.Item == i)))
+                host.Controls.Add(i.CreateControl());
+            host.ResumeLayout();
+            host.Height = flow.PreferredSize.Height;
         }
 
         internal void HidePopups(PopupControlContainer except)
@@ -107,8 +104,8 @@ namespace DevExpress.XtraBars
     public class BarItem : Component
     {
         string caption;
-        internal ToolStripItem StripItem;
-        public string Caption { get => caption; set { caption = value; if (StripItem != null) StripItem.Text = value; } }
+        internal Control Shown;
+        public string Caption { get => caption; set { caption = value; if (Shown != null) Shown.Text = value; } }
         public int Id { get; set; }
         public string Name { get; set; }
         public ImageOptions ImageOptions { get; } = new ImageOptions();
@@ -119,17 +116,16 @@ namespace DevExpress.XtraBars
         // Does what a user's click on the item does.
         public virtual void PerformClick() => ItemClick?.Invoke(this, new ItemClickEventArgs(this));
 
-        internal virtual ToolStripItem CreateStripItem()
+        internal virtual Control CreateControl()
         {
-            var b = new ToolStripButton(caption, ImageOptions.LargeImage ?? ImageOptions.Image)
+            var b = new Button
             {
-                Name = Name,
-                ImageScaling = ToolStripItemImageScaling.None,
-                TextImageRelation = TextImageRelation.ImageAboveText,
-                DisplayStyle = ToolStripItemDisplayStyle.ImageAndText
+                Text = caption, Name = Name, Image = ImageOptions.LargeImage ?? ImageOptions.Image, TextImageRelation = TextImageRelation.ImageAboveText,
+                FlatStyle = FlatStyle.Flat, AutoSize = true, Margin = new Padding(1), TabStop = false
             };
+            b.FlatAppearance.BorderSize = 0;
             b.Click += (s, e) => PerformClick();
-            return StripItem = b;
+            return Shown = b;
         }
     }
 
@@ -147,10 +143,10 @@ namespace DevExpress.XtraBars
             if (p == null) return;
             if (p.Visible) { p.HidePopup(); return; }
             p.Manager?.HidePopups(p);
-            var b = StripItem;
-            if (b?.Owner != null) p.ShowPopup(b.Owner.PointToScreen(new Point(b.Bounds.Left, b.Bounds.Bottom)));
+            var b = Shown;
+            if (b?.Parent != null) p.ShowPopup(b.Parent.PointToScreen(new Point(b.Left, b.Bottom)));
             else p.ShowPopup(p.Parent != null ? p.Parent.PointToScreen(Point.Empty) : Point.Empty);
-            if (b is ToolStripButton tb) tb.Checked = p.Visible;
+            if (b is Button bt) bt.FlatAppearance.BorderSize = 1;
         }
     }
 
@@ -162,7 +158,7 @@ namespace DevExpress.XtraBars
 
     public class BarStaticItem : BarItem
     {
-        internal override ToolStripItem CreateStripItem() => StripItem = new ToolStripLabel(Caption) { Name = Name };
+        internal override Control CreateControl() => Shown = new Label { Text = Caption, Name = Name, Dock = DockStyle.Right, AutoSize = true, Padding = new Padding(8), TextAlign = ContentAlignment.MiddleRight };
     }
 
     public class BarEditItem : BarItem
@@ -201,7 +197,7 @@ namespace DevExpress.XtraBars
         {
             Visible = false;
             foreach (var i in Manager?.Items.OfType<BarButtonItem>() ?? Enumerable.Empty<BarButtonItem>())
-                if (i.DropDownControl == this && i.StripItem is ToolStripButton tb) tb.Checked = false;
+                if (i.DropDownControl == this && i.Shown is Button b) b.FlatAppearance.BorderSize = 0;
         }
     }
 }

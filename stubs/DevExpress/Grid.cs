@@ -39,7 +39,13 @@ namespace DevExpress.XtraGrid
         }
     }
 
-    // Holds the inner DataGridView and, under it, the footer with the column summaries.
+    // Tab moves between the cells, also while a cell is being edited.
+    class TabGrid : DataGridView
+    {
+        protected override bool ProcessDialogKey(Keys keyData) => (keyData & Keys.KeyCode) == Keys.Tab ? ProcessTabKey(keyData) : base.ProcessDialogKey(keyData);
+    }
+
+    // Holds the inner DataGridView (in virtual mode: the view gives and takes its cell values) and, under it, the footer with the column summaries.
     public class GridControl : Control, ISupportInitialize
     {
         internal readonly DataGridView Grid;
@@ -51,18 +57,20 @@ namespace DevExpress.XtraGrid
 
         public GridControl()
         {
-            Grid = new DataGridView
+            Grid = new TabGrid
             {
                 Dock = DockStyle.Fill, AutoGenerateColumns = false, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
                 AllowUserToResizeRows = false, MultiSelect = false, RowHeadersWidth = 24, BackgroundColor = SystemColors.Window,
-                EditMode = DataGridViewEditMode.EditOnEnter
+                EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2, VirtualMode = true
             };
             Controls.Add(Grid);
             Controls.Add(Footer);
             GridView V() => mainView as GridView;
+            Grid.CellValueNeeded += (s, e) => V()?.ValueNeeded(e);
+            Grid.CellValuePushed += (s, e) => V()?.ValuePushed(e);
             Grid.CellFormatting += (s, e) => V()?.FormatCell(e);
-            Grid.CellParsing += (s, e) => GridView.ParseCell(e);
             Grid.DataError += (s, e) => e.ThrowException = false;
+            Grid.CellClick += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) Grid.BeginEdit(true); };
             Grid.CurrentCellChanged += (s, e) => V()?.PullFocus();
             Grid.CellEndEdit += (s, e) => V()?.EndEdit(e.RowIndex, e.ColumnIndex);
             Grid.MouseMove += (s, e) => V()?.RaiseMouseMove(new MouseEventArgs(e.Button, e.Clicks, e.X + Grid.Left, e.Y + Grid.Top, e.Delta));
@@ -124,7 +132,7 @@ namespace DevExpress.XtraGrid.Columns
         public ColumnGroupInterval GroupInterval { get; set; }
         public ColumnSortMode SortMode { get; set; }
         public NotifyingList<GridSummaryItem> Summary { get; } = new NotifyingList<GridSummaryItem>();
-        internal string HeaderText => string.IsNullOrEmpty(caption) ? fieldName : caption;
+        internal string HeaderText => string.IsNullOrWhiteSpace(caption) ? fieldName : caption;
     }
 
     public class GridColumnCollection : NotifyingList<GridColumn>
@@ -207,13 +215,27 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject GroupRow { get; } = new AppearanceObject();
     }
 
+    // Reads numbers the way the current culture writes them (group separators too); empty means 0.
+    class NumberCell : DataGridViewTextBoxCell
+    {
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            var t = OwningColumn?.ValueType ?? ValueType;
+            if (formattedValue is string s && GridView.IsNumber(t)
+                && double.TryParse(s.Trim().Length == 0 ? "0" : s, NumberStyles.Any, CultureInfo.CurrentCulture, out var d))
+                return Convert.ChangeType(d, t);
+            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
+    }
+
     // Row handles are indexes of the data rows in the shown order: sorted by the grouped columns, then the other sort columns.
+    // With a NewItemRowPosition other than None one more, empty, row is shown last; a value typed there adds a row to the table.
     public class GridView : BaseView
     {
         const int Invalid = int.MinValue;
         DataView view;
         DataTable table;
-        bool autoColumns, pushing, building;
+        bool autoColumns, pushing, building, adding;
         int focusedRow = Invalid;
         GridColumn focusedColumn;
         List<GridColumn> shown = new List<GridColumn>();
@@ -235,7 +257,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event EventHandler HiddenEditor;
         public event MouseEventHandler MouseMove;
 
-        public int DataRowCount => view == null ? 0 : view.Count > 0 && view[view.Count - 1].IsNew ? view.Count - 1 : view.Count;
+        public int DataRowCount => view?.Count ?? 0;
+        int ShownRows => DataRowCount + (OptionsView.NewItemRowPosition != NewItemRowPosition.None && table != null ? 1 : 0);
 
         public int FocusedRowHandle
         {
@@ -262,21 +285,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             var r = Row(rowHandle);
             if (r == null || fieldName == null || !table.Columns.Contains(fieldName)) return;
             r.Row[fieldName] = value ?? DBNull.Value;
-            if (GridControl.Grid.Rows.Count > rowHandle) GridControl.Grid.InvalidateRow(rowHandle);
-            GridControl.Footer.Invalidate();
+            var g = GridControl.Grid;
+            if (g.IsCurrentCellInEditMode && g.CurrentCell.RowIndex == rowHandle) try { g.RefreshEdit(); } catch (Exception) { }
         }
 
-        public void DeleteRow(int rowHandle) { Row(rowHandle)?.Delete(); GridControl?.Footer.Invalidate(); }
+        public void DeleteRow(int rowHandle) => Row(rowHandle)?.Delete();
+        // Values go into the table as soon as an edit ends, so both just end the edit.
         public void CloseEditor() => GridControl?.Grid.EndEdit();
-
-        public void UpdateCurrentRow()
-        {
-            if (view == null) return;
-            CloseEditor();
-            try { GridControl.BindingContext?[view].EndCurrentEdit(); } catch (Exception) { }
-            foreach (var r in view.Cast<DataRowView>().Where(r => r.IsEdit || r.IsNew).ToList()) r.EndEdit();
-            GridControl.Footer.Invalidate();
-        }
+        public void UpdateCurrentRow() => CloseEditor();
 
         public void ExpandAllGroups() { }
 
@@ -324,10 +340,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (view != null) view.ListChanged += OnListChanged;
             var groups = GroupColumns().ToList();
             shown = groups.Concat(Columns.Where(c => c.Visible && !groups.Contains(c)).OrderBy(c => c.VisibleIndex)).ToList();
-            g.DataSource = null;
+            g.RowCount = 0;
             g.Columns.Clear();
             foreach (var c in shown) g.Columns.Add(CreateColumn(c, t));
-            g.DataSource = view;
             focusedRow = DataRowCount > 0 ? 0 : Invalid;
             ApplyOptions();
         }
@@ -343,7 +358,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 ReadOnly = !c.OptionsColumn.AllowEdit, SortMode = DataGridViewColumnSortMode.NotSortable
             };
             var type = t != null && t.Columns.Contains(c.FieldName) ? t.Columns[c.FieldName].DataType : null;
-            if (type != null) dc.DataPropertyName = c.FieldName;
+            if (IsNumber(type)) dc.CellTemplate = new NumberCell();
+            dc.ValueType = type ?? typeof(string);
             if (c.ColumnEdit is RepositoryItemTextEdit te && te.Mask.UseMaskAsDisplayFormat && te.Mask.MaskType == XtraEditors.Mask.MaskType.Numeric)
                 dc.DefaultCellStyle.Format = te.Mask.EditMask;
             var h = c.AppearanceCell.TextOptions.HAlignment;
@@ -362,19 +378,49 @@ namespace DevExpress.XtraGrid.Views.Grid
             h == HorzAlignment.Far ? DataGridViewContentAlignment.MiddleRight :
             h == HorzAlignment.Center ? DataGridViewContentAlignment.MiddleCenter : DataGridViewContentAlignment.MiddleLeft;
 
-        static bool IsNumber(Type t) => t == typeof(double) || t == typeof(decimal) || t == typeof(float) || t == typeof(int) || t == typeof(long) || t == typeof(short);
+        internal static bool IsNumber(Type t) => t == typeof(double) || t == typeof(decimal) || t == typeof(float) || t == typeof(int) || t == typeof(long) || t == typeof(short);
 
         internal void ApplyOptions()
         {
             if (Initializing) return;
             var g = GridControl.Grid;
             g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
-            g.AllowUserToAddRows = OptionsView.NewItemRowPosition != NewItemRowPosition.None && view != null;
             GridControl.Footer.Visible = OptionsView.ShowFooter;
+            Refresh();
+        }
+
+        void OnListChanged(object sender, ListChangedEventArgs e) { if (!adding) Refresh(); }
+
+        void Refresh()
+        {
+            var g = GridControl?.Grid;
+            if (g == null || g.Columns.Count == 0) return;
+            if (g.RowCount != ShownRows) g.RowCount = ShownRows;
+            g.Invalidate();
             GridControl.Footer.Invalidate();
         }
 
-        void OnListChanged(object sender, ListChangedEventArgs e) => GridControl?.Footer.Invalidate();
+        internal void ValueNeeded(DataGridViewCellValueEventArgs e)
+        {
+            if (e.ColumnIndex >= 0 && e.ColumnIndex < shown.Count) e.Value = GetRowCellValue(e.RowIndex, shown[e.ColumnIndex].FieldName);
+        }
+
+        internal void ValuePushed(DataGridViewCellValueEventArgs e)
+        {
+            var f = e.ColumnIndex >= 0 && e.ColumnIndex < shown.Count ? shown[e.ColumnIndex].FieldName : null;
+            if (table == null || f == null || !table.Columns.Contains(f)) return;
+            var v = e.Value ?? DBNull.Value;
+            try
+            {
+                if (e.RowIndex < DataRowCount) { if (!Equals(GetRowCellValue(e.RowIndex, f), v)) view[e.RowIndex].Row[f] = v; return; }
+                var r = table.NewRow();
+                r[f] = v;
+                adding = true;
+                table.Rows.Add(r);
+            }
+            catch (Exception) { } // a value the column can't take is dropped
+            finally { adding = false; }
+        }
 
         void PushFocus()
         {
@@ -396,11 +442,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal void EndEdit(int row, int col)
         {
+            if (pushing) return;
+            Refresh();
             focusedRow = row;
             focusedColumn = GridControl.Grid.Columns[col].Tag as GridColumn;
             HiddenEditor?.Invoke(this, EventArgs.Empty);
-            GridControl.Grid.Invalidate();
-            GridControl.Footer.Invalidate();
         }
 
         internal void RaiseMouseMove(MouseEventArgs e) => MouseMove?.Invoke(this, e);
@@ -419,17 +465,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             try { RowCellStyle(this, a); } catch (Exception) { } // painting must go on
             if (!a.Appearance.ForeColor.IsEmpty) e.CellStyle.ForeColor = a.Appearance.ForeColor;
             if (!a.Appearance.BackColor.IsEmpty) e.CellStyle.BackColor = a.Appearance.BackColor;
-        }
-
-        // Numbers typed the way the current culture writes them (with group separators too); empty means 0.
-        internal static void ParseCell(DataGridViewCellParsingEventArgs e)
-        {
-            if (!(e.Value is string s) || !IsNumber(e.DesiredType)) return;
-            if (double.TryParse(s.Trim().Length == 0 ? "0" : s, NumberStyles.Any, CultureInfo.CurrentCulture, out var d))
-            {
-                e.Value = Convert.ChangeType(d, e.DesiredType);
-                e.ParsingApplied = true;
-            }
         }
 
         string SummaryText(GridSummaryItem s)
@@ -499,10 +534,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 string r = "";
                 for (int i = ++col; i > 0; i = (i - 1) / 26) r = (char)('A' + (i - 1) % 26) + r;
+                if (v == null || v == DBNull.Value) continue;
                 var cell = new X.Cell { CellReference = r + n };
-                if (v != null && IsNumber(v.GetType()))
+                if (IsNumber(v.GetType()))
                     cell.CellValue = new X.CellValue(Convert.ToDouble(v).ToString("R", CultureInfo.InvariantCulture));
-                else if (v != null && v != DBNull.Value)
+                else
                 {
                     cell.DataType = X.CellValues.InlineString;
                     cell.InlineString = new X.InlineString(new X.Text(Convert.ToString(v)) { Space = SpaceProcessingModeValues.Preserve });
