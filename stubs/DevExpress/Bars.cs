@@ -11,9 +11,9 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
-    public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
-    public enum BarButtonStyle { Default, DropDown, Check, CheckDropDown }
+    public enum BarDockStyle { None, Left, Top, Right, Bottom }
+    public enum BarItemPaintStyle { Standard, Caption, CaptionGlyph }
+    public enum BarButtonStyle { Default, DropDown, Check }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
     public class ItemClickEventArgs : EventArgs
@@ -63,12 +63,6 @@ namespace DevExpress.XtraBars
                 host.Controls.Add(i.CreateControl());
             host.ResumeLayout();
             host.Height = flow.PreferredSize.Height;
-        }
-
-        internal void HidePopups(PopupControlContainer except)
-        {
-            foreach (var i in Items.OfType<BarButtonItem>())
-                if (i.DropDownControl != null && i.DropDownControl != except) i.DropDownControl.HidePopup();
         }
     }
 
@@ -142,11 +136,11 @@ namespace DevExpress.XtraBars
             var p = DropDownControl;
             if (p == null) return;
             if (p.Visible) { p.HidePopup(); return; }
-            p.Manager?.HidePopups(p);
+            p.Manager?.Items.OfType<BarButtonItem>().Where(i => i.DropDownControl != null).ToList().ForEach(i => i.DropDownControl.HidePopup());
             var b = Shown;
-            if (b?.Parent != null) p.ShowPopup(b.Parent.PointToScreen(new Point(b.Left, b.Bottom)));
-            else p.ShowPopup(p.Parent != null ? p.Parent.PointToScreen(Point.Empty) : Point.Empty);
-            if (b is Button bt) bt.FlatAppearance.BorderSize = 1;
+            p.ShowPopup(b?.Parent != null ? b.Parent.PointToScreen(new Point(b.Left, b.Bottom)) : p.Parent?.PointToScreen(Point.Empty) ?? Point.Empty);
+            p.Opener = b as Button;
+            if (p.Opener != null) p.Opener.FlatAppearance.BorderSize = 1;
         }
     }
 
@@ -180,6 +174,7 @@ namespace DevExpress.XtraBars
         public PopupControlContainer() { }
         public PopupControlContainer(IContainer container) : this() { container?.Add(this); }
         public BarManager Manager { get; set; }
+        internal Button Opener;
 
         public void ShowPopup(Point screenPoint)
         {
@@ -196,8 +191,7 @@ namespace DevExpress.XtraBars
         public void HidePopup()
         {
             Visible = false;
-            foreach (var i in Manager?.Items.OfType<BarButtonItem>() ?? Enumerable.Empty<BarButtonItem>())
-                if (i.DropDownControl == this && i.Shown is Button b) b.FlatAppearance.BorderSize = 0;
+            if (Opener != null) Opener.FlatAppearance.BorderSize = 0;
         }
     }
 }

@@ -4,12 +4,13 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
     public enum HorzAlignment { Default, Near, Center, Far }
-    public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
+    public enum EditorShowMode { Default, MouseDown, MouseUp, Click }
 
     // A list that tells its owner when it changes.
     public class NotifyingList<T> : Collection<T>
@@ -61,6 +62,16 @@ namespace DevExpress.Utils
         public event EventHandler Changed;
         public Image Image { get => image; set { image = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public Image LargeImage { get; set; }
+    }
+
+    static class Match
+    {
+        // Index of the first value equal to v, else of the first with the same text; -1 when none.
+        internal static int IndexOf(IList<object> values, object v)
+        {
+            int i = values.IndexOf(v);
+            return i >= 0 || v == null || v == DBNull.Value ? i : values.Select(Convert.ToString).ToList().IndexOf(Convert.ToString(v));
+        }
     }
 
     // Shows a hint over the control that uses this controller (the grid), else over the active form.

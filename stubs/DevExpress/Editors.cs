@@ -1,6 +1,7 @@
 // Stands in for the DevExpress WinForms controls: the editors (XtraEditors), their repository items, masks and helper types.
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
@@ -11,7 +12,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors.Mask
 {
-    public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom }
+    public enum MaskType { None, DateTime, Numeric, RegEx, Simple }
 
     public class MaskProperties
     {
@@ -23,20 +24,18 @@ namespace DevExpress.XtraEditors.Mask
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
+    public enum BorderStyles { Default, NoBorder, Simple }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
-    public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Undo, Redo, Delete, Search, Clear, Plus, Minus, OK, Combo, DropDown, SpinUp, SpinDown }
+    public enum ButtonPredefines { Glyph, Ellipsis, Combo, DropDown }
 
     public class EditorButton
     {
-        public EditorButton() { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
-        public ButtonPredefines Kind { get; set; }
+        public ButtonPredefines Kind { get; }
     }
 
     public class ImageComboBoxItem
     {
-        public ImageComboBoxItem() { }
         public ImageComboBoxItem(string description, object value) : this(description, value, -1) { }
         public ImageComboBoxItem(string description, object value, int imageIndex) { Description = description; Value = value; ImageIndex = imageIndex; }
         public string Description { get; set; }
@@ -47,7 +46,6 @@ namespace DevExpress.XtraEditors.Controls
 
     public class RadioGroupItem
     {
-        public RadioGroupItem() { }
         public RadioGroupItem(object value, string description) { Value = value; Description = description; }
         public object Value { get; set; }
         public string Description { get; set; }
@@ -76,43 +74,33 @@ namespace DevExpress.XtraEditors.Repository
         protected void OnChanged() => Changed?.Invoke(this, EventArgs.Empty);
     }
 
+    // Also the settings of the editors with buttons (Buttons, TextEditStyle).
     public class RepositoryItemTextEdit : RepositoryItem
     {
         bool pwd;
         public MaskProperties Mask { get; } = new MaskProperties();
         public bool UseSystemPasswordChar { get => pwd; set { pwd = value; OnChanged(); } }
-    }
-
-    public class RepositoryItemButtonEdit : RepositoryItemTextEdit
-    {
-        TextEditStyles style;
         public NotifyingList<EditorButton> Buttons { get; } = new NotifyingList<EditorButton>();
-        public TextEditStyles TextEditStyle { get => style; set { style = value; OnChanged(); } }
+        public TextEditStyles TextEditStyle { get; set; }
     }
 
-    public class RepositoryItemDateEdit : RepositoryItemButtonEdit
+    public class RepositoryItemDateEdit : RepositoryItemTextEdit
     {
-        public RepositoryItemButtonEdit CalendarTimeProperties { get; } = new RepositoryItemButtonEdit();
+        public RepositoryItemTextEdit CalendarTimeProperties { get; } = new RepositoryItemTextEdit();
     }
 
-    public class RepositoryItemComboBox : RepositoryItemButtonEdit
+    public class RepositoryItemComboBox : RepositoryItemTextEdit
     {
         public RepositoryItemComboBox() { Items.Changed += (s, e) => OnChanged(); }
         public NotifyingList<object> Items { get; } = new NotifyingList<object>();
     }
 
-    public class RepositoryItemImageComboBox : RepositoryItemButtonEdit
+    public class RepositoryItemImageComboBox : RepositoryItemTextEdit
     {
         public RepositoryItemImageComboBox() { Items.Changed += (s, e) => OnChanged(); }
         public NotifyingList<ImageComboBoxItem> Items { get; } = new NotifyingList<ImageComboBoxItem>();
 
-        internal int IndexOf(object value)
-        {
-            for (int i = 0; i < Items.Count; i++) if (Equals(Items[i].Value, value)) return i;
-            for (int i = 0; i < Items.Count; i++)
-                if (value != null && value != DBNull.Value && Convert.ToString(Items[i].Value) == Convert.ToString(value)) return i;
-            return -1;
-        }
+        internal int IndexOf(object value) => Match.IndexOf(Items.Select(i => i.Value).ToList(), value);
     }
 
     public class RepositoryItemRadioGroup : RepositoryItem
@@ -123,9 +111,8 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemProgressBar : RepositoryItem
     {
-        int max = 100, min, step = 10;
+        int max = 100, step = 10;
         public int Maximum { get => max; set { max = value; OnChanged(); } }
-        public int Minimum { get => min; set { min = value; OnChanged(); } }
         public int Step { get => step; set { step = value; OnChanged(); } }
         public bool ShowTitle { get; set; }
     }
@@ -183,7 +170,6 @@ namespace DevExpress.XtraEditors
         public TextEdit() { props.Changed += (s, e) => Apply(); }
         public RepositoryItemTextEdit Properties => props;
         public object MenuManager { get; set; }
-        public event EventHandler EditValueChanged;
         public object EditValue { get => Text; set => Text = Convert.ToString(value); }
 
         void Apply()
@@ -192,8 +178,6 @@ namespace DevExpress.XtraEditors
             ReadOnly = props.ReadOnly;
             props.Appearance.ApplyTo(this);
         }
-
-        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); EditValueChanged?.Invoke(this, EventArgs.Empty); }
     }
 
     // A multi-line TextEdit with a vertical scroll bar.
@@ -206,33 +190,21 @@ namespace DevExpress.XtraEditors
     public class DateEdit : DateTimePicker
     {
         readonly RepositoryItemDateEdit props = new RepositoryItemDateEdit();
-        bool isNull, setting;
+        bool isNull;
         public DateEdit() { Format = DateTimePickerFormat.Custom; props.Changed += (s, e) => Apply(); Apply(); }
         public RepositoryItemDateEdit Properties => props;
         public object MenuManager { get; set; }
-        public event EventHandler EditValueChanged;
-
-        public DateTime DateTime
-        {
-            get => isNull ? DateTime.MinValue : Value;
-            set => EditValue = value;
-        }
+        public DateTime DateTime { get => isNull ? DateTime.MinValue : Value; set => EditValue = value; }
 
         public object EditValue
         {
             get => isNull ? null : (object)Value;
             set
             {
-                DateTime d;
-                if (value is DateTime dt) d = dt;
-                else if (value == null || value == DBNull.Value || !DateTime.TryParse(value.ToString(), out d)) d = DateTime.MinValue;
-                bool wasNull = isNull; var old = Value;
+                var d = value is DateTime dt ? dt : DateTime.TryParse(Convert.ToString(value), out dt) ? dt : DateTime.MinValue;
                 isNull = d < MinDate || d > MaxDate;
-                setting = true;
                 if (!isNull) Value = d;
-                setting = false;
                 Apply();
-                if (wasNull != isNull || (!isNull && old != d)) EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -243,13 +215,8 @@ namespace DevExpress.XtraEditors
             Enabled = !props.ReadOnly;
         }
 
-        protected override void OnValueChanged(EventArgs e)
-        {
-            base.OnValueChanged(e);
-            if (setting) return;
-            isNull = false; Apply();
-            EditValueChanged?.Invoke(this, EventArgs.Empty);
-        }
+        // A date set or picked ends the null state.
+        protected override void OnValueChanged(EventArgs e) { isNull = false; Apply(); base.OnValueChanged(e); }
     }
 
     // Items are strings; with TextEditStyle other than Standard the text can't be typed. Closed is raised when the list closes.
@@ -261,7 +228,6 @@ namespace DevExpress.XtraEditors
         public RepositoryItemComboBox Properties => props;
         public object MenuManager { get; set; }
         public event ClosedEventHandler Closed;
-        public event EventHandler EditValueChanged;
         public object EditValue { get => Text; set => Text = Convert.ToString(value); }
 
         public void ShowPopup() => DroppedDown = true;
@@ -286,7 +252,6 @@ namespace DevExpress.XtraEditors
 
         void OnClosed() { closedRaised = true; Closed?.Invoke(this, new ClosedEventArgs()); }
         protected override void OnDropDownClosed(EventArgs e) { base.OnDropDownClosed(e); OnClosed(); }
-        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); EditValueChanged?.Invoke(this, EventArgs.Empty); }
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             if (props.TextEditStyle != TextEditStyles.Standard) e.Handled = true;
@@ -301,7 +266,6 @@ namespace DevExpress.XtraEditors
         public ImageComboBoxEdit() { DropDownStyle = ComboBoxStyle.DropDownList; props.Changed += (s, e) => Apply(); }
         public RepositoryItemImageComboBox Properties => props;
         public object MenuManager { get; set; }
-        public event EventHandler EditValueChanged;
 
         public object EditValue
         {
@@ -320,8 +284,6 @@ namespace DevExpress.XtraEditors
             Enabled = !props.ReadOnly;
             props.Appearance.ApplyTo(this);
         }
-
-        protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); EditValueChanged?.Invoke(this, EventArgs.Empty); }
     }
 
     // Radio buttons laid out in columns; EditValue and SelectedIndex follow each other.
@@ -335,7 +297,6 @@ namespace DevExpress.XtraEditors
         public RepositoryItemRadioGroup Properties => props;
         public object MenuManager { get; set; }
         public event EventHandler SelectedIndexChanged;
-        public event EventHandler EditValueChanged;
 
         public int SelectedIndex
         {
@@ -350,7 +311,6 @@ namespace DevExpress.XtraEditors
                 for (int i = 0; i < Controls.Count; i++) ((RadioButton)Controls[i]).Checked = i == index;
                 sync = false;
                 SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -359,10 +319,7 @@ namespace DevExpress.XtraEditors
             get => index >= 0 ? props.Items[index].Value : value;
             set
             {
-                int i = -1;
-                for (int k = 0; k < props.Items.Count && i < 0; k++) if (Equals(props.Items[k].Value, value)) i = k;
-                for (int k = 0; k < props.Items.Count && i < 0; k++)
-                    if (value != null && Convert.ToString(props.Items[k].Value) == Convert.ToString(value)) i = k;
+                int i = Match.IndexOf(props.Items.Select(k => k.Value).ToList(), value);
                 if (i < 0) this.value = value;
                 SelectedIndex = i;
             }
@@ -371,11 +328,6 @@ namespace DevExpress.XtraEditors
         void Apply()
         {
             props.Appearance.ApplyTo(this);
-            if (Controls.Count == props.Items.Count)
-            {
-                for (int i = 0; i < Controls.Count; i++) Controls[i].Text = props.Items[i].Description;
-                return;
-            }
             SuspendLayout();
             Controls.Clear();
             for (int i = 0; i < props.Items.Count; i++)
@@ -420,8 +372,7 @@ namespace DevExpress.XtraEditors
 
         void Apply()
         {
-            Minimum = Math.Min(props.Minimum, props.Maximum);
-            Maximum = props.Maximum;
+            Maximum = Math.Max(0, props.Maximum);
             Step = props.Step;
         }
     }
@@ -434,25 +385,20 @@ namespace DevExpress.XtraEditors
         public object DefaultResponse { get; set; }
     }
 
-    // A modal box with a prompt, a text box holding the default, OK and Cancel.
+    // A modal box named "XtraInputBox" with the prompt, a text box holding the default, OK and Cancel.
     public static class XtraInputBox
     {
+        // Returns the typed text, "" when cancelled.
         public static string Show(string prompt, string caption, string defaultResponse)
-            => (string)Show(new XtraInputBoxArgs { Prompt = prompt, Caption = caption, DefaultResponse = defaultResponse }) ?? "";
-
-        // Returns the editor's value, or null when cancelled.
-        public static object Show(XtraInputBoxArgs args)
         {
-            using (var f = new Form { Text = args.Caption, Name = "XtraInputBox", FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterScreen, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false, ClientSize = new Size(380, 120) })
+            using (var f = new Form { Text = caption, Name = "XtraInputBox", FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterScreen, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false, ClientSize = new Size(380, 120) })
             {
-                Control editor = args.Editor as Control ?? new TextBox();
-                editor.Text = Convert.ToString(args.DefaultResponse);
-                editor.SetBounds(12, 36, 356, 24);
+                var box = new TextBox { Text = defaultResponse, Bounds = new Rectangle(12, 36, 356, 24) };
                 var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Bounds = new Rectangle(212, 80, 75, 28) };
                 var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Bounds = new Rectangle(293, 80, 75, 28) };
-                f.Controls.AddRange(new Control[] { new Label { Text = args.Prompt, AutoSize = true, Location = new Point(12, 12) }, editor, ok, cancel });
+                f.Controls.AddRange(new Control[] { new Label { Text = prompt, AutoSize = true, Location = new Point(12, 12) }, box, ok, cancel });
                 f.AcceptButton = ok; f.CancelButton = cancel;
-                return f.ShowDialog() == DialogResult.OK ? editor.Text : null;
+                return f.ShowDialog() == DialogResult.OK ? box.Text : "";
             }
         }
     }

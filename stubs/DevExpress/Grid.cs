@@ -1,4 +1,4 @@
-// Stands in for the DevExpress WinForms controls: the grid (XtraGrid), shown with an inner DataGridView bound to a sorted DataView.
+// Stands in for the DevExpress WinForms controls: the grid (XtraGrid), shown with an inner DataGridView over a sorted DataView.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -20,8 +20,8 @@ using DocumentFormat.OpenXml.Packaging;
 
 namespace DevExpress.XtraGrid
 {
-    public enum ColumnGroupInterval { Default, Value, Date, DateMonth, DateYear, DateRange, Alphabetical, DisplayText }
-    public enum ColumnSortMode { Default, Value, DisplayText, Custom }
+    public enum ColumnGroupInterval { Default, Value, Date, Alphabetical }
+    public enum ColumnSortMode { Default, Value, DisplayText }
 
     public class GridSummaryItem
     {
@@ -32,7 +32,6 @@ namespace DevExpress.XtraGrid
 
     public class GridColumnSummaryItem : GridSummaryItem
     {
-        public GridColumnSummaryItem() { }
         public GridColumnSummaryItem(SummaryItemType summaryType, string fieldName, string displayFormat)
         {
             SummaryType = summaryType; FieldName = fieldName; DisplayFormat = displayFormat;
@@ -169,14 +168,13 @@ namespace DevExpress.XtraGrid.Views.Base
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
-    public enum GridHitTest { None, Column, RowCell, RowIndicator, EmptyRow, Footer }
+    public enum GridHitTest { None, Column, RowCell }
 
     public class GridHitInfo
     {
         public GridHitTest HitTest { get; internal set; }
         public int RowHandle { get; internal set; } = int.MinValue;
         public GridColumn Column { get; internal set; }
-        public bool InRowCell => HitTest == GridHitTest.RowCell;
     }
 }
 
@@ -310,8 +308,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 info.RowHandle = h.RowIndex;
             }
             else if (h.Type == DataGridViewHitTestType.ColumnHeader) info.HitTest = GridHitTest.Column;
-            else if (h.Type == DataGridViewHitTestType.RowHeader) { info.HitTest = GridHitTest.RowIndicator; info.RowHandle = h.RowIndex; }
-            else if (h.Type == DataGridViewHitTestType.None) info.HitTest = GridHitTest.EmptyRow;
             return info;
         }
 
@@ -362,10 +358,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             dc.ValueType = type ?? typeof(string);
             if (c.ColumnEdit is RepositoryItemTextEdit te && te.Mask.UseMaskAsDisplayFormat && te.Mask.MaskType == XtraEditors.Mask.MaskType.Numeric)
                 dc.DefaultCellStyle.Format = te.Mask.EditMask;
-            var h = c.AppearanceCell.TextOptions.HAlignment;
-            if (h == HorzAlignment.Default && IsNumber(type)) h = HorzAlignment.Far;
-            dc.DefaultCellStyle.Alignment = Align(h);
-            dc.HeaderCell.Style.Alignment = Align(c.AppearanceHeader.TextOptions.HAlignment);
+            if (IsNumber(type) || c.AppearanceCell.TextOptions.HAlignment == HorzAlignment.Far) dc.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             if (GroupColumns().Contains(c))
             {
                 if (!Appearance.GroupRow.ForeColor.IsEmpty) dc.DefaultCellStyle.ForeColor = Appearance.GroupRow.ForeColor;
@@ -373,10 +366,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             return dc;
         }
-
-        static DataGridViewContentAlignment Align(HorzAlignment h) =>
-            h == HorzAlignment.Far ? DataGridViewContentAlignment.MiddleRight :
-            h == HorzAlignment.Center ? DataGridViewContentAlignment.MiddleCenter : DataGridViewContentAlignment.MiddleLeft;
 
         internal static bool IsNumber(Type t) => t == typeof(double) || t == typeof(decimal) || t == typeof(float) || t == typeof(int) || t == typeof(long) || t == typeof(short);
 
@@ -471,19 +460,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             object v;
             if (s.SummaryType == SummaryItemType.Count) v = DataRowCount;
-            else
-            {
-                var vals = Enumerable.Range(0, DataRowCount).Select(i => GetRowCellValue(i, s.FieldName))
-                    .Where(o => o != null && o != DBNull.Value).Select(o => Convert.ToDouble(o)).ToList();
-                switch (s.SummaryType)
-                {
-                    case SummaryItemType.Sum: v = vals.Sum(); break;
-                    case SummaryItemType.Min: v = vals.Count > 0 ? vals.Min() : 0; break;
-                    case SummaryItemType.Max: v = vals.Count > 0 ? vals.Max() : 0; break;
-                    case SummaryItemType.Average: v = vals.Count > 0 ? vals.Average() : 0; break;
-                    default: return "";
-                }
-            }
+            else if (s.SummaryType == SummaryItemType.Sum)
+                v = Enumerable.Range(0, DataRowCount).Select(i => GetRowCellValue(i, s.FieldName)).Where(o => o != null && o != DBNull.Value).Sum(o => Convert.ToDouble(o));
+            else return "";
             return string.Format(string.IsNullOrEmpty(s.DisplayFormat) ? "{0}" : s.DisplayFormat, v);
         }
 

@@ -3,7 +3,7 @@
 // e.g.  dotnet stubs/DiaServer/bin/Release/net10.0/DiaServer.dll 18091 dia dia123 key-123 stubs/DiaServer/data.json
 // Listens on http://127.0.0.1:<port>/ and answers POSTs:
 //   /api/v3/sis/json {"login":{"username","password","disconnect_same_user","params":{"apikey"}}}
-//        -> {"code":"200","msg":"<session id>"}, wrong user/password/apikey -> code 401; {"logout":{"session_id"}}
+//        -> {"code":"200","msg":"<session id>"}, wrong user/password/apikey -> code 401
 //   /api/v3/scf/json {"scf_carikart_listele"|"scf_fatura_listele"|"scf_fatura_listele_ayrintili":
 //        {"session_id","firma_kodu","donem_kodu","filters":[{"field","operator","value"}]}}
 //        -> {"code":"200","result":[...]}; unknown session 401, unknown firm/period 404, bad request 400.
@@ -73,11 +73,6 @@ JsonObject Answer(bool sis, string body)
     string method = req.First().Key;
     if (sis)
     {
-        if (method == "logout")
-        {
-            sessions.Remove(Txt(p["session_id"]));
-            return new JsonObject { ["code"] = "200", ["msg"] = "" };
-        }
         if (method != "login") return Err("404", "Bilinmeyen servis: " + method);
         if (Txt(p["username"]) != user || Txt(p["password"]) != pass || Txt(p["params"]?["apikey"]) != apikey)
             return Err("401", "Kullanıcı adı, parola veya apikey hatalı");

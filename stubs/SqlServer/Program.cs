@@ -202,7 +202,6 @@ class Session
     SqliteConnection db;
     int psize = 4096;
     byte pid;
-    long tran;
 
     public Session(TcpClient t) { tcp = t; ns = t.GetStream(); }
 
@@ -223,7 +222,6 @@ class Session
                 else if (!logged) break;
                 else if (type == 1) { int h = Hdr(d); Exec(U.GetString(d, h, d.Length - h), new Dictionary<string, object>(), o, false); }
                 else if (type == 3) Rpc(d, o);
-                else if (type == 14) Tm(d, o);
                 else { o.Error(50000, "Unsupported TDS packet type " + type + "."); o.Done(0xFD, 2, 0, 0); }
                 Send(o.Bytes);
             }
@@ -524,23 +522,5 @@ class Session
             default: r = new DateTime(1, 1, 1).AddDays(v[0] | v[1] << 8 | v[2] << 16); break;   // date
         }
         return new(name, r);
-    }
-
-    // Transaction manager requests (SqlTransaction): begin, commit, rollback.
-    void Tm(byte[] d, W o)
-    {
-        int p = Hdr(d), t = d[p] | d[p + 1] << 8;
-        string sql = t == 5 ? "BEGIN" : t == 7 ? "COMMIT" : t == 8 ? "ROLLBACK" : null;
-        try
-        {
-            if (sql == null) throw new NotSupportedException("Distributed transactions are not supported.");
-            using var c = db.CreateCommand();
-            c.CommandText = sql;
-            c.ExecuteNonQuery();
-        }
-        catch (Exception e) { Err(o, e, sql); o.Done(0xFD, 2, 0, 0); return; }
-        var id = BitConverter.GetBytes(t == 5 ? ++tran : tran);
-        if (t == 5) o.Env(8, id, new byte[0]); else o.Env(t == 7 ? 9 : 10, new byte[0], id);
-        o.Done(0xFD, 0, 0, 0);
     }
 }
