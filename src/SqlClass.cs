@@ -6,35 +6,32 @@ using System.Windows.Forms;
 namespace MustahsilOdeme
 {
     /// <summary>
-    /// SQL Server bağlantısı: anaform ve diğer formlar aynı bağlantıyı (con), komutu (cmd) ve
-    /// okuyucuyu (rs) kullanır. Ayarlar Settings.ini [Sql] bölümünden anaform_Load'da atanır.
+    /// The SQL Server connection: anaform and the other forms share its connection (con),
+    /// command (cmd) and reader (rs). anaform_Load sets the fields from Settings.ini [Sql].
     /// </summary>
     public static class SqlClass
     {
-        // Sunucu, örneğin "127.0.0.1,14333" (sunucu,port) veya "SUNUCU\\ORNEK"
+        // For example "127.0.0.1,14333" (server,port).
         public static string server = "";
-        // SQL kullanıcı adı (login)
+        // The login name.
         public static string sa = "";
         public static string password = "";
-        // Bağlanılan veritabanı
         public static string database = "";
-        // Tabloların bulunduğu veritabanı; sorgularda "rstdatabase..TABLO" olarak yazılır
+        // The database of the tables, written "rstdatabase..TABLE" in the queries.
         public static string rstdatabase = "";
 
-        // Baştan oluşturulur, böylece sqlbaglan'dan önce de cmd.Connection = con yazılabilir
         public static SqlConnection con = new SqlConnection();
         public static SqlCommand cmd = new SqlCommand();
         public static SqlDataReader rs;
 
         /// <summary>
-        /// Bağlantı cümlesini server, database, sa ve password'dan kurar ve bağlantıyı açar.
-        /// Açamazsa hatayı gösterir ve false döner. Tekrar çağrılabilir: açık bağlantı önce kapatılır.
+        /// Opens a new connection from server, database, sa and password, closing the one open
+        /// before. When it can't, shows the error and returns false.
         /// </summary>
         public static bool sqlbaglan()
         {
             try
             {
-                // Önceki bağlantıdan kalan okuyucu ve bağlantı kapatılır
                 if (rs != null && !rs.IsClosed) rs.Close();
                 if (con.State != ConnectionState.Closed) con.Close();
                 con.Dispose();
@@ -44,9 +41,6 @@ namespace MustahsilOdeme
                 baglanti.InitialCatalog = database;
                 baglanti.UserID = sa;
                 baglanti.Password = password;
-                // Havuz kullanılmaz: her açılış yeni bir oturumdur, sunucu yeniden başlasa da
-                // eski (kopmuş) bir bağlantı geri gelmez.
-                baglanti.Pooling = false;
 
                 con = new SqlConnection(baglanti.ConnectionString);
                 cmd.Connection = con;

@@ -47,6 +47,20 @@ namespace MustahsilOdeme.Tests
             new IniFile(Path.Combine(Klasor, dosya)).Write(bolum, anahtar, deger);
         }
 
+        // Starts again with one setting changed; returns the messages shown meanwhile.
+        public static List<string> Degistir(string dosya, string bolum, string anahtar, string deger, out anaform form)
+        {
+            anaform yeni = null;
+            var mesajlar = Cevapla(() =>
+            {
+                Ac().Dispose();
+                Ayar(dosya, bolum, anahtar, deger);
+                yeni = Baslat();
+            });
+            form = yeni;
+            return mesajlar;
+        }
+
         public static T Alan<T>(object o, string ad)
         {
             Type t = o.GetType();

@@ -74,13 +74,7 @@ namespace MustahsilOdeme.Tests
         [Fact]
         public void ERP_girisi_reddedilince_mesaji_gosterilir()
         {
-            anaform form = null;
-            var mesajlar = Cevapla(() =>
-            {
-                Ac().Dispose();
-                Ayar("kbbsettings.ini", "SETTINGS", "DiaApikey", "yanlis");
-                form = Baslat();
-            });
+            var mesajlar = Degistir("kbbsettings.ini", "SETTINGS", "DiaApikey", "yanlis", out anaform form);
             using (form)
             {
                 Assert.Equal(new[] { "DiaMesaj-->Kullanıcı adı, parola veya apikey hatalı" }, mesajlar);
@@ -91,13 +85,7 @@ namespace MustahsilOdeme.Tests
         [Fact]
         public void Yanlis_SQL_parolasinda_listeler_bos_kalir()
         {
-            anaform form = null;
-            var mesajlar = Cevapla(() =>
-            {
-                Ac().Dispose();
-                Ayar("Settings.ini", "Sql", "password", "yanlis");
-                form = Baslat();
-            });
+            var mesajlar = Degistir("Settings.ini", "Sql", "password", "yanlis", out anaform form);
             using (form)
             {
                 // sqlbaglan returned false: its error shown, the lists and the ERP login skipped.
