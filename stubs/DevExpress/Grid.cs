@@ -38,12 +38,6 @@ namespace DevExpress.XtraGrid
         }
     }
 
-    // Tab moves between the cells, also while a cell is being edited.
-    class TabGrid : DataGridView
-    {
-        protected override bool ProcessDialogKey(Keys keyData) => (keyData & Keys.KeyCode) == Keys.Tab ? ProcessTabKey(keyData) : base.ProcessDialogKey(keyData);
-    }
-
     // Holds the inner DataGridView (in virtual mode: the view gives and takes its cell values) and, under it, the footer with the column summaries.
     public class GridControl : Control, ISupportInitialize
     {
@@ -56,7 +50,7 @@ namespace DevExpress.XtraGrid
 
         public GridControl()
         {
-            Grid = new TabGrid
+            Grid = new DataGridView
             {
                 Dock = DockStyle.Fill, AutoGenerateColumns = false, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
                 AllowUserToResizeRows = false, MultiSelect = false, RowHeadersWidth = 24, BackgroundColor = SystemColors.Window,
