@@ -28,7 +28,6 @@ namespace DevExpress.Utils
     {
         public bool UseFont { get; set; }
         public bool UseForeColor { get; set; }
-        public bool UseBackColor { get; set; }
         public bool UseTextOptions { get; set; }
     }
 
@@ -39,11 +38,10 @@ namespace DevExpress.Utils
 
     public class AppearanceObject
     {
-        Font font; Color fore, back;
+        Font font; Color fore;
         public event EventHandler Changed;
         public Font Font { get => font; set { font = value; Raise(); } }
         public Color ForeColor { get => fore; set { fore = value; Raise(); } }
-        public Color BackColor { get => back; set { back = value; Raise(); } }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
         void Raise() => Changed?.Invoke(this, EventArgs.Empty);
@@ -52,7 +50,6 @@ namespace DevExpress.Utils
         {
             if (font != null) c.Font = font;
             if (!fore.IsEmpty) c.ForeColor = fore;
-            if (!back.IsEmpty) c.BackColor = back;
         }
     }
 

@@ -445,9 +445,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             if (RowCellStyle == null || e.RowIndex < 0 || e.RowIndex >= DataRowCount) return;
             var a = new RowCellStyleEventArgs(e.RowIndex, c, new AppearanceObject());
-            try { RowCellStyle(this, a); } catch (Exception) { } // painting must go on
+            RowCellStyle(this, a);
             if (!a.Appearance.ForeColor.IsEmpty) e.CellStyle.ForeColor = a.Appearance.ForeColor;
-            if (!a.Appearance.BackColor.IsEmpty) e.CellStyle.BackColor = a.Appearance.BackColor;
         }
 
         string SummaryText(GridSummaryItem s)
