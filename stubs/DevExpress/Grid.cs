@@ -462,18 +462,18 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal void PaintFooter(Graphics gr)
         {
             var g = GridControl.Grid;
-            int x = (g.RowHeadersVisible ? g.RowHeadersWidth : 0) - g.HorizontalScrollingOffset;
             foreach (DataGridViewColumn dc in g.Columns)
             {
                 var c = (GridColumn)dc.Tag;
-                if (c.Summary.Count > 0)
+                if (c.Summary.Count > 0 && dc.Displayed)
                 {
+                    // The grid's own rectangle for the column, so the sum follows it when scrolled sideways.
+                    var r = g.GetColumnDisplayRectangle(dc.Index, false);
                     string text;
                     try { text = string.Join(" ", c.Summary.Select(SummaryText)); } catch (Exception) { text = "?"; }
-                    TextRenderer.DrawText(gr, text, GridControl.Font, new Rectangle(x + 2, 0, dc.Width - 4, GridControl.Footer.ClientSize.Height),
+                    TextRenderer.DrawText(gr, text, GridControl.Font, new Rectangle(r.X + 2, 0, r.Width - 4, GridControl.Footer.ClientSize.Height),
                         GridControl.ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
                 }
-                x += dc.Width;
             }
         }
 
