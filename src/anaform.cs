@@ -773,16 +773,23 @@ namespace MustahsilOdeme
 
         }
         /// <summary>
-        /// Removes every log row for the selected month number, whatever the year.
+        /// Removes the log rows of the given groups for the selected month number of this year,
+        /// the rows that this run writes again.
         /// </summary>
-        private void Logsil()
+        private void Logsil(List<string> gruplar)
         {
-            SqlClass.cmd.Connection = SqlClass.con;
-            SqlClass.cmd.CommandText = "DELETE FROM " + SqlClass.rstdatabase + "..LOG WHERE AY=@AY";
-            SqlClass.cmd.Parameters.Clear();
-            SqlClass.cmd.Parameters.AddWithValue("@AY", radioGroup1.EditValue?.ToString() ?? "");
-            SqlClass.cmd.ExecuteNonQuery();
-            SqlClass.cmd.Parameters.Clear();
+            foreach (string grup in gruplar)
+            {
+                SqlClass.cmd.Connection = SqlClass.con;
+                SqlClass.cmd.CommandText = "DELETE FROM " + SqlClass.rstdatabase + "..LOG WHERE AY=@AY AND GRUP=@GRUP AND TARIH LIKE @YIL";
+                SqlClass.cmd.Parameters.Clear();
+                SqlClass.cmd.Parameters.AddWithValue("@AY", radioGroup1.EditValue?.ToString() ?? "");
+                SqlClass.cmd.Parameters.AddWithValue("@GRUP", grup);
+                // TARIH is written by Logkaydet as today's short date, which ends with the year.
+                SqlClass.cmd.Parameters.AddWithValue("@YIL", "%" + DateTime.Now.Year.ToString());
+                SqlClass.cmd.ExecuteNonQuery();
+                SqlClass.cmd.Parameters.Clear();
+            }
         }
         private void Logkaydet(int i)
         {
@@ -919,9 +926,10 @@ namespace MustahsilOdeme
                 }
             }
 
-            // The current month's log is deleted before any file is written. Rerunning for the
-            // same month therefore replaces that log rather than adding to it.
-            Logsil();
+            // The month's log of these groups is deleted before any file is written. Rerunning
+            // them for the same month therefore replaces their log rather than adding to it.
+            Logsil(ziraat);
+            Logsil(deniz);
 
             foreach (var item in ziraat)
             {
@@ -986,11 +994,9 @@ namespace MustahsilOdeme
                     builder.Append("DH");  // ZORUNLU
                     try
                     {
-                        // Characters 10 to 13 of the payee IBAN go into the detail line. An IBAN
-                        // shorter than 14 characters throws here, the empty catch swallows it, and
-                        // the line is written without this field, which shifts every column after
-                        // it.
-                        builder.Append(gridView1.GetRowCellValue(i, "ODM_IBAN").ToString().ToUpper().Substring(10, 4)); // ZORUNLU
+                        // Characters 10 to 13 of the payee IBAN go into the detail line. A shorter
+                        // IBAN is padded with spaces, so the line keeps its fixed layout.
+                        builder.Append(gridView1.GetRowCellValue(i, "ODM_IBAN").ToString().ToUpper().PadRight(26, ' ').Substring(10, 4)); // ZORUNLU
                     }
                     catch
                     {
@@ -1000,10 +1006,9 @@ namespace MustahsilOdeme
                     builder.Append(("000")); // ZORUNLU
                     try
                     {
-                        // Characters 14 to 25 of the payee IBAN are taken here. The string must be
-                        // at least 26 characters or the field is silently dropped and the line
-                        // loses its fixed layout.
-                        builder.Append(gridView1.GetRowCellValue(i, "ODM_IBAN").ToString().ToUpper().Substring(14, 12));
+                        // Characters 14 to 25 of the payee IBAN are taken here, padded in the same
+                        // way.
+                        builder.Append(gridView1.GetRowCellValue(i, "ODM_IBAN").ToString().ToUpper().PadRight(26, ' ').Substring(14, 12));
                     }
                     catch
                     {
@@ -1039,7 +1044,7 @@ namespace MustahsilOdeme
                     // row qualified, and the file is then named just ".txt".
                     firmadosyaadi = gridView1.GetRowCellValue(i, "DOSYAADI").ToString();
                     // One LOG row is inserted per payment line written. Logsil has already removed
-                    // the month's earlier entries before this runs.
+                    // the group's earlier entries for the month before this runs.
                     Logkaydet(i);
                 }
 
@@ -1083,10 +1088,9 @@ namespace MustahsilOdeme
                     }
                     builder.Append("D");
                     // HESAPNO is written padded to 27 characters, then its characters 4 to 8 are
-                    // written padded to 23. A HESAPNO shorter than 9 characters throws, and
-                    // nothing here catches it.
+                    // written padded to 23. A HESAPNO shorter than 9 characters gives spaces there.
                     builder.Append(gridView1.GetRowCellValue(i, "HESAPNO").ToString().ToUpper().PadRight(27, ' ')); // ZORUNLU
-                    builder.Append(gridView1.GetRowCellValue(i, "HESAPNO").ToString().ToUpper().Substring(4, 5).PadRight(23, ' ')); // ZORUNLU
+                    builder.Append(gridView1.GetRowCellValue(i, "HESAPNO").ToString().ToUpper().PadRight(9, ' ').Substring(4, 5).PadRight(23, ' ')); // ZORUNLU
                     builder.Append(gridView1.GetRowCellValue(i, "ODM_IBAN").ToString().ToUpper().PadRight(37, ' '));
                     builder.Append((gridView1.GetRowCellValue(i, "ODM_AD").ToString().ToUpper() + " " + gridView1.GetRowCellValue(i, "ODM_SOYAD").ToString().ToUpper()).PadRight(130, ' '));
                     builder.Append(acktex.Text.ToString().PadRight(96, ' '));
@@ -1125,6 +1129,7 @@ namespace MustahsilOdeme
         {
             Logform gg = new Logform();
             gg.ShowDialog();
+            gg.Dispose();
         }
 
         /// <summary>
@@ -1277,16 +1282,27 @@ namespace MustahsilOdeme
             System.IO.File.WriteAllText(AppDomain.CurrentDomain.BaseDirectory + "\\sms.txt", mesaj.Replace(sms_parola, "*****"));
 
             string result = "";
-            WebClient client = new WebClient();
-            client.Headers.Add("Content-Type", "text/xml; charset=UTF-8");
-            byte[] requestByteArray = Encoding.UTF8.GetBytes(mesaj);
-            byte[] responseByteArray = client.UploadData(sms_url.Equals("") ? "https://smsgw.mutlucell.com/smsgw-ws/sndblkex" : sms_url, "POST", requestByteArray);
-            string response = Encoding.UTF8.GetString(responseByteArray);
+            string response = "";
+            using (WebClient client = new WebClient())
+            {
+                client.Headers.Add("Content-Type", "text/xml; charset=UTF-8");
+                byte[] requestByteArray = Encoding.UTF8.GetBytes(mesaj);
+                try
+                {
+                    byte[] responseByteArray = client.UploadData(sms_url.Equals("") ? "https://smsgw.mutlucell.com/smsgw-ws/sndblkex" : sms_url, "POST", requestByteArray);
+                    response = Encoding.UTF8.GetString(responseByteArray);
+                }
+                catch (WebException ee)
+                {
+                    // A failed connection is shown as a send error.
+                    result = ee.Message;
+                }
+            }
 
 
             // A reply starting with "$" counts as success. Any other reply is looked up among the
-            // known error codes and otherwise shown as empty. An empty reply throws here.
-            if (response.Substring(0, 1).Equals("$"))
+            // known error codes and otherwise shown as empty, or as the connection's error.
+            if (response.StartsWith("$"))
             {
                 result = "ok";
                 MessageBox.Show("Sms Gönderim Tamamlandı");

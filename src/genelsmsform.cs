@@ -69,9 +69,20 @@ namespace MustahsilOdeme
             }
             mesaj = mesaj + Properties.Resources.ResourceManager.GetString("sms2");
 
-            WebClient client = new WebClient();
-            client.Headers.Add("Content-Type", "text/xml; charset=UTF-8");
-            string response = Encoding.UTF8.GetString(client.UploadData(sms_url.Equals("") ? "https://smsgw.mutlucell.com/smsgw-ws/sndblkex" : sms_url, "POST", Encoding.UTF8.GetBytes(mesaj)));
+            string response = "";
+            string hata = "";
+            using (WebClient client = new WebClient())
+            {
+                client.Headers.Add("Content-Type", "text/xml; charset=UTF-8");
+                try
+                {
+                    response = Encoding.UTF8.GetString(client.UploadData(sms_url.Equals("") ? "https://smsgw.mutlucell.com/smsgw-ws/sndblkex" : sms_url, "POST", Encoding.UTF8.GetBytes(mesaj)));
+                }
+                catch (WebException ee)
+                {
+                    hata = ee.Message;
+                }
+            }
             if (response.StartsWith("$"))
             {
                 MessageBox.Show("Sms Gönderim Tamamlandı");
@@ -79,7 +90,7 @@ namespace MustahsilOdeme
             else
             {
                 hatalar.TryGetValue(response, out string result);
-                MessageBox.Show("Sms Gönderim Hatası: " + Environment.NewLine + result);
+                MessageBox.Show("Sms Gönderim Hatası: " + Environment.NewLine + (result ?? hata));
             }
             ModuleClass.SmsLogkaydet();
         }

@@ -40,7 +40,12 @@ namespace MustahsilOdeme.Tests
         {
             using (anaform form = Ac())
             {
-                new SqlCommand("DELETE FROM MUSTAHSIL..LOG WHERE AY = '4'; INSERT INTO MUSTAHSIL..LOG (AY, ACK) VALUES ('3', 'eski'), ('4', 'diger')", SqlClass.con).ExecuteNonQuery();
+                // This group's earlier run of the month is replaced; other groups, years and months stay.
+                SqlCommand eski = new SqlCommand("DELETE FROM MUSTAHSIL..LOG WHERE AY IN ('3', '4'); INSERT INTO MUSTAHSIL..LOG (AY, GRUP, TARIH, ACK) VALUES ('3', @G, @T, 'eski'), ('3', @G, @Y, 'gecen yil'), ('3', '2- Denizbank 102-Ova Koop', @T, 'diger koop'), ('4', @G, @T, 'diger ay')", SqlClass.con);
+                eski.Parameters.AddWithValue("@G", "1- Ziraat Bankası 101-Yeni Koop");
+                eski.Parameters.AddWithValue("@T", DateTime.Now.ToShortDateString());
+                eski.Parameters.AddWithValue("@Y", DateTime.Now.AddYears(-1).ToShortDateString());
+                eski.ExecuteNonQuery();
                 Yukle(form, "101");
                 string klasor = Path.Combine(Klasor, "odeme");
                 Assert.Equal(new[] { "Dosya Oluşturma Tamamlandı" }, DosyaOlustur(form, klasor));
@@ -54,11 +59,11 @@ namespace MustahsilOdeme.Tests
                 Assert.EndsWith("TR110001000000000000001001", satirlar[1]);
                 Assert.Equal("T0000001000000000002000,00", satirlar[2]);
 
-                var log = Sorgu("SELECT * FROM MUSTAHSIL..LOG WHERE AY IN ('3', '4') ORDER BY AY");
-                Assert.Equal(new object[] { "3", "4" }, log.Rows.Cast<System.Data.DataRow>().Select(r => r["AY"]));
-                Assert.Equal("test", log.Rows[0]["KULLANICI"]);
-                Assert.Equal("Ali", log.Rows[0]["ADI"]);
-                new SqlCommand("DELETE FROM MUSTAHSIL..LOG WHERE AY = '4'", SqlClass.con).ExecuteNonQuery();
+                var log = Sorgu("SELECT * FROM MUSTAHSIL..LOG WHERE AY IN ('3', '4') ORDER BY AY, ACK");
+                Assert.Equal(new object[] { "diger koop", "gecen yil", "MART AYI SÜT BEDELİ ÖDEMESİ", "diger ay" }, log.Rows.Cast<System.Data.DataRow>().Select(r => r["ACK"]));
+                Assert.Equal("test", log.Rows[2]["KULLANICI"]);
+                Assert.Equal("Ali", log.Rows[2]["ADI"]);
+                new SqlCommand("DELETE FROM MUSTAHSIL..LOG WHERE KULLANICI IS NULL", SqlClass.con).ExecuteNonQuery();
 
                 Form rapor = Application.OpenForms.OfType<kaydethataform>().Single();
                 Assert.Equal("Yeni Koop Kayıtlarında Veli Demir Carisinin IBAN Nosu Bulunamadı" + Environment.NewLine, Kontroller(rapor).OfType<MemoEdit>().Single().Text);
