@@ -778,18 +778,18 @@ namespace MustahsilOdeme
         /// </summary>
         private void Logsil(List<string> gruplar)
         {
+            SqlClass.cmd.Connection = SqlClass.con;
+            SqlClass.cmd.CommandText = "DELETE FROM " + SqlClass.rstdatabase + "..LOG WHERE AY=@AY AND GRUP=@GRUP AND TARIH LIKE @YIL";
             foreach (string grup in gruplar)
             {
-                SqlClass.cmd.Connection = SqlClass.con;
-                SqlClass.cmd.CommandText = "DELETE FROM " + SqlClass.rstdatabase + "..LOG WHERE AY=@AY AND GRUP=@GRUP AND TARIH LIKE @YIL";
                 SqlClass.cmd.Parameters.Clear();
                 SqlClass.cmd.Parameters.AddWithValue("@AY", radioGroup1.EditValue?.ToString() ?? "");
                 SqlClass.cmd.Parameters.AddWithValue("@GRUP", grup);
                 // TARIH is written by Logkaydet as today's short date, which ends with the year.
                 SqlClass.cmd.Parameters.AddWithValue("@YIL", "%" + DateTime.Now.Year.ToString());
                 SqlClass.cmd.ExecuteNonQuery();
-                SqlClass.cmd.Parameters.Clear();
             }
+            SqlClass.cmd.Parameters.Clear();
         }
         private void Logkaydet(int i)
         {
