@@ -18,7 +18,7 @@ namespace MustahsilOdeme
         static void check()
         {
             // ini dosyası için değişken
-            MyIni = MyIni = new IniFile(Path.GetDirectoryName(Application.ExecutablePath) + "\\kbbsettings.ini");
+            MyIni = new IniFile(Path.GetDirectoryName(Application.ExecutablePath) + "\\kbbsettings.ini");
             // The path is built from the directory of Application.ExecutablePath, so a copy of the
             // program started from another folder gets its own separate settings file.
             if (!File.Exists(Path.GetDirectoryName(Application.ExecutablePath) + "\\kbbsettings.ini")) //Ayar dosyamız yoksa oluşturulur
