@@ -455,7 +455,7 @@ namespace MustahsilOdeme
                 {
                     try
                     {
-                        string result = DiaClass.Class1.CariKartlistele(FirmaList[i].ToString(), DonemList[i].ToString());
+                        string result = DiaClass.Class1.CariKartlistele(FirmaList[i], DonemList[i]);
                         if (!result.Equals("ok"))
                         {
                             // A failure for any single firm aborts the whole load and discards
@@ -467,8 +467,8 @@ namespace MustahsilOdeme
                         {
 
                             DataRow row2 = ServisData2.NewRow();
-                            row2["firmaNO"] = FirmaList[i].ToString();
-                            row2["donemNO"] = DonemList[i].ToString();
+                            row2["firmaNO"] = FirmaList[i];
+                            row2["donemNO"] = DonemList[i];
                             row2["CARIREF"] = item._key;
                             row2["CARIKOD"] = item.carikartkodu;
                             row2["UNVAN"] = item.unvan;
@@ -551,14 +551,14 @@ namespace MustahsilOdeme
                                 // current culture uses a comma as the decimal separator, such as a
                                 // Turkish locale: "1234.56" becomes "1234,56" and parses as
                                 // 1234.56.
-                                double NET_NEW = double.Parse(item.NET.ToString().Replace(",", "").Replace(".", ","));
+                                double NET_NEW = double.Parse(item.NET.Replace(",", "").Replace(".", ","));
                                 // Invoices for the same account are summed into NET. The value is
                                 // stored as text with "n2" and parsed again for the next invoice,
                                 // so each addition is rounded to 2 decimals.
                                 ServisData2.Rows[i]["NET"] = (NET_NEW + NET_OLD).ToString("n2");
 
                                 double TOPLAMMIKTAR_OLD = double.Parse(ServisData2.Rows[i]["TOPLAMMIKTAR"].ToString());
-                                double TOPLAMMIKTAR_NEW = double.Parse(item.TOPLAMMIKTAR.ToString().Replace(",", "").Replace(".", ","));
+                                double TOPLAMMIKTAR_NEW = double.Parse(item.TOPLAMMIKTAR.Replace(",", "").Replace(".", ","));
                                 ServisData2.Rows[i]["TOPLAMMIKTAR"] = (TOPLAMMIKTAR_NEW + TOPLAMMIKTAR_OLD).ToString("n2");
 
 
@@ -568,18 +568,18 @@ namespace MustahsilOdeme
                                 // summed, so when an account has several invoices only the last
                                 // matched invoice's values remain.
                                 ServisData2.Rows[i]["ACIKLAMA1"] = item.ACIKLAMA1;
-                                ServisData2.Rows[i]["stopaj"] = double.Parse(item.stopaj.ToString().Replace(",", "").Replace(".", ","));
-                                ServisData2.Rows[i]["stopajyuzde"] = double.Parse(item.stopajyuzde.ToString().Replace(",", "").Replace(".", ","));
-                                ServisData2.Rows[i]["borsa"] = double.Parse(item.borsa.ToString().Replace(",", "").Replace(".", ","));
-                                ServisData2.Rows[i]["borsayuzde"] = double.Parse(item.borsayuzde.ToString().Replace(",", "").Replace(".", ","));
-                                ServisData2.Rows[i]["bagkur"] = double.Parse(item.bagkur.ToString().Replace(",", "").Replace(".", ","));
-                                ServisData2.Rows[i]["bagkuryuzde"] = double.Parse(item.bagkuryuzde.ToString().Replace(",", "").Replace(".", ","));
-                                ServisData2.Rows[i]["ek3"] = double.Parse(item.ek3.ToString().Replace(",", "").Replace(".", ","));
-                                ServisData2.Rows[i]["ek3yuzde"] = double.Parse(item.ek3yuzde.ToString().Replace(",", "").Replace(".", ","));
-                                ServisData2.Rows[i]["ek1"] = double.Parse(item.ek1.ToString().Replace(",", "").Replace(".", ","));
-                                ServisData2.Rows[i]["ek1yuzde"] = double.Parse(item.ek1yuzde.ToString().Replace(",", "").Replace(".", ","));
-                                ServisData2.Rows[i]["komisyon"] = double.Parse(item.komisyon.ToString().Replace(",", "").Replace(".", ","));
-                                ServisData2.Rows[i]["komisyonyuzde"] = double.Parse(item.komisyonyuzde.ToString().Replace(",", "").Replace(".", ","));
+                                ServisData2.Rows[i]["stopaj"] = double.Parse(item.stopaj.Replace(",", "").Replace(".", ","));
+                                ServisData2.Rows[i]["stopajyuzde"] = double.Parse(item.stopajyuzde.Replace(",", "").Replace(".", ","));
+                                ServisData2.Rows[i]["borsa"] = double.Parse(item.borsa.Replace(",", "").Replace(".", ","));
+                                ServisData2.Rows[i]["borsayuzde"] = double.Parse(item.borsayuzde.Replace(",", "").Replace(".", ","));
+                                ServisData2.Rows[i]["bagkur"] = double.Parse(item.bagkur.Replace(",", "").Replace(".", ","));
+                                ServisData2.Rows[i]["bagkuryuzde"] = double.Parse(item.bagkuryuzde.Replace(",", "").Replace(".", ","));
+                                ServisData2.Rows[i]["ek3"] = double.Parse(item.ek3.Replace(",", "").Replace(".", ","));
+                                ServisData2.Rows[i]["ek3yuzde"] = double.Parse(item.ek3yuzde.Replace(",", "").Replace(".", ","));
+                                ServisData2.Rows[i]["ek1"] = double.Parse(item.ek1.Replace(",", "").Replace(".", ","));
+                                ServisData2.Rows[i]["ek1yuzde"] = double.Parse(item.ek1yuzde.Replace(",", "").Replace(".", ","));
+                                ServisData2.Rows[i]["komisyon"] = double.Parse(item.komisyon.Replace(",", "").Replace(".", ","));
+                                ServisData2.Rows[i]["komisyonyuzde"] = double.Parse(item.komisyonyuzde.Replace(",", "").Replace(".", ","));
 
                                 foreach (DiaClass.FaturaItemayrintili itemayr in DiaClass.Class1.FaturaListesi_ayrintili)
                                 {
@@ -956,7 +956,7 @@ namespace MustahsilOdeme
 
             System.Text.StringBuilder builder = new System.Text.StringBuilder();
             // The code before the "-" in the chosen reason, for example "001" from "001- Maaş".
-            string paratipi = comboBoxEdit1.Text.ToString().Split('-')[0];
+            string paratipi = comboBoxEdit1.Text.Split('-')[0];
             double toplam = 0;
             int siram = 0;
             string firmadosyaadi = "";
@@ -1003,7 +1003,7 @@ namespace MustahsilOdeme
 
                     }
                     // Fixed "000" filler that always sits between the two IBAN slices.
-                    builder.Append(("000")); // ZORUNLU
+                    builder.Append("000"); // ZORUNLU
                     try
                     {
                         // Characters 14 to 25 of the payee IBAN are taken here, padded in the same
@@ -1018,7 +1018,7 @@ namespace MustahsilOdeme
                     // decimal separator of the current culture, then 2 decimals; 1234.5 becomes
                     // "000000000001234.50" under an invariant culture and "000000000001234,50"
                     // under a Turkish one.
-                    builder.Append((Convert.ToDouble(gridView1.GetRowCellValue(i, "NET"))).ToString("000000000000000.00")); //ZORUNLU AraOzlan
+                    builder.Append(Convert.ToDouble(gridView1.GetRowCellValue(i, "NET")).ToString("000000000000000.00")); //ZORUNLU AraOzlan
                     builder.Append(gridView1.GetRowCellValue(i, "ODM_AD").ToString().ToUpper().PadRight(50, ' '));
                     builder.Append(gridView1.GetRowCellValue(i, "ODM_SOYAD").ToString().ToUpper().PadRight(50, ' '));
                     // VERGI_ODM selects the line description: "0" uses the payment text and "1"
@@ -1026,11 +1026,11 @@ namespace MustahsilOdeme
                     // becomes 100 characters shorter.
                     if (gridView1.GetRowCellValue(i, "VERGI_ODM").ToString().ToUpper().Equals("0"))
                     {
-                        builder.Append(acktex.Text.ToString().PadRight(100, ' '));
+                        builder.Append(acktex.Text.PadRight(100, ' '));
                     }
                     if (gridView1.GetRowCellValue(i, "VERGI_ODM").ToString().ToUpper().Equals("1"))
                     {
-                        builder.Append(vodacktex.Text.ToString().PadRight(100, ' '));
+                        builder.Append(vodacktex.Text.PadRight(100, ' '));
                     }
 
                     builder.Append(gridView1.GetRowCellValue(i, "ODM_IBAN").ToString().ToUpper());
@@ -1068,7 +1068,7 @@ namespace MustahsilOdeme
             this.Cursor = Cursors.WaitCursor;
             string firmadosyaadi = "";
             System.Text.StringBuilder builder = new System.Text.StringBuilder();
-            string paratipi = comboBoxEdit1.Text.ToString().Split('-')[0];
+            string paratipi = comboBoxEdit1.Text.Split('-')[0];
             double toplam = 0;
             int siram = 0;
 
@@ -1093,10 +1093,10 @@ namespace MustahsilOdeme
                     builder.Append(gridView1.GetRowCellValue(i, "HESAPNO").ToString().ToUpper().PadRight(9, ' ').Substring(4, 5).PadRight(23, ' ')); // ZORUNLU
                     builder.Append(gridView1.GetRowCellValue(i, "ODM_IBAN").ToString().ToUpper().PadRight(37, ' '));
                     builder.Append((gridView1.GetRowCellValue(i, "ODM_AD").ToString().ToUpper() + " " + gridView1.GetRowCellValue(i, "ODM_SOYAD").ToString().ToUpper()).PadRight(130, ' '));
-                    builder.Append(acktex.Text.ToString().PadRight(96, ' '));
+                    builder.Append(acktex.Text.PadRight(96, ' '));
                     // Amount uses the same 18-character layout as the other bank file, followed by
                     // the currency code padded to 5 characters.
-                    builder.Append((Convert.ToDouble(gridView1.GetRowCellValue(i, "NET"))).ToString("000000000000000.00")); //ZORUNLU AraOzlan
+                    builder.Append(Convert.ToDouble(gridView1.GetRowCellValue(i, "NET")).ToString("000000000000000.00")); //ZORUNLU AraOzlan
                     builder.Append(doviztex.Text.PadRight(5, ' '));
 
                     // Date as DDMMYYYY, which is 8 characters, right-padded with zeros to 12;
@@ -1139,7 +1139,7 @@ namespace MustahsilOdeme
         private void grid_hiddeneditor(object sender, EventArgs e)
         {
             DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)sender;
-            if (view.FocusedColumn.FieldName.ToString().Equals("TUTAR") || view.FocusedColumn.FieldName.ToString().Equals("IND"))
+            if (view.FocusedColumn.FieldName.Equals("TUTAR") || view.FocusedColumn.FieldName.Equals("IND"))
             {
                 double tutar = 0;
                 double ind = 0;
@@ -1244,7 +1244,7 @@ namespace MustahsilOdeme
             {
                 // Rows without a mobile number are skipped, and every row with one is included,
                 // whatever its error status.
-                if (!(gridView1.GetRowCellValue(i, "ceptel")).ToString().Equals(""))
+                if (!gridView1.GetRowCellValue(i, "ceptel").ToString().Equals(""))
                 {
                     messages = "";
                     messages = messages + "Sayın " + gridView1.GetRowCellValue(i, "KOOP").ToString() + " Ortağımız " + Environment.NewLine;
@@ -1265,10 +1265,10 @@ namespace MustahsilOdeme
                     messages = messages + "Bilginize Sunarız";
 
 
-                    mesaj = mesaj + MustahsilOdeme.Properties.Resources.ResourceManager.GetString("smsmesaj").Replace("#mesaj#", messages).Replace("#telnumara#", (gridView1.GetRowCellValue(i, "ceptel")).ToString());
+                    mesaj = mesaj + MustahsilOdeme.Properties.Resources.ResourceManager.GetString("smsmesaj").Replace("#mesaj#", messages).Replace("#telnumara#", gridView1.GetRowCellValue(i, "ceptel").ToString());
                     DataRow row2 = ModuleClass.smsdata.NewRow();
-                    row2["ADI"] = (gridView1.GetRowCellValue(i, "ADI")).ToString() + " " + (gridView1.GetRowCellValue(i, "SOYADI")).ToString();
-                    row2["TEL"] = (gridView1.GetRowCellValue(i, "ceptel")).ToString();
+                    row2["ADI"] = gridView1.GetRowCellValue(i, "ADI").ToString() + " " + gridView1.GetRowCellValue(i, "SOYADI").ToString();
+                    row2["TEL"] = gridView1.GetRowCellValue(i, "ceptel").ToString();
                     row2["SMS"] = messages.Replace(Environment.NewLine, " ");
                     ModuleClass.smsdata.Rows.Add(row2);
                 }
