@@ -504,7 +504,6 @@ namespace MustahsilOdeme
                 labelControl9.Text = "Müstahsiller Yükleniyor...";
                 Application.DoEvents();
 
-                DateTime baslangictarihi = DateTime.Now;
                 // The end date is one day past tarih2, so the queried range covers all of the last
                 // day; for March the range is 2024-03-01 to 2024-04-01.
                 DateTime sontarihi = tarih2.DateTime.AddDays(1);
@@ -832,8 +831,6 @@ namespace MustahsilOdeme
         }
         private void odemebutton1_Click(object sender, EventArgs e)
         {
-            Inputresult = "";
-         
             // This name is stored as KULLANICI on every log row written in this run.
             Inputresult = XtraInputBox.Show("Kullanıcı Adı", "Kullanıcı Girişi", "");
             if (Inputresult.Equals(""))
@@ -1141,10 +1138,8 @@ namespace MustahsilOdeme
             DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)sender;
             if (view.FocusedColumn.FieldName.Equals("TUTAR") || view.FocusedColumn.FieldName.Equals("IND"))
             {
-                double tutar = 0;
-                double ind = 0;
-                tutar = Convert.ToDouble(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "TUTAR"));
-                ind = Convert.ToDouble(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "IND"));
+                double tutar = Convert.ToDouble(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "TUTAR"));
+                double ind = Convert.ToDouble(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "IND"));
                 gridView1.SetRowCellValue(gridView1.FocusedRowHandle, "NET", tutar - ind);
             }
             // Runs after every edit, including edits to columns other than TUTAR and IND.
@@ -1229,7 +1224,6 @@ namespace MustahsilOdeme
 
 
             ModuleClass.smsdata.Rows.Clear();
-            string mesaj = "";
 
 
 
@@ -1237,17 +1231,15 @@ namespace MustahsilOdeme
 
             // The request is built as one batch: a header resource with the credentials, one block
             // per phone number, then a closing resource.
-            mesaj = mesaj + MustahsilOdeme.Properties.Resources.ResourceManager.GetString("sms1").Replace("#baslik#", sms_baslik).Replace("#kullanıcı#", sms_user).Replace("#parola#", sms_parola);
+            string mesaj = MustahsilOdeme.Properties.Resources.ResourceManager.GetString("sms1").Replace("#baslik#", sms_baslik).Replace("#kullanıcı#", sms_user).Replace("#parola#", sms_parola);
 
-            string messages = "";
             for (int i = 0; i <= gridView1.DataRowCount - 1; i++)
             {
                 // Rows without a mobile number are skipped, and every row with one is included,
                 // whatever its error status.
                 if (!gridView1.GetRowCellValue(i, "ceptel").ToString().Equals(""))
                 {
-                    messages = "";
-                    messages = messages + "Sayın " + gridView1.GetRowCellValue(i, "KOOP").ToString() + " Ortağımız " + Environment.NewLine;
+                    string messages = "Sayın " + gridView1.GetRowCellValue(i, "KOOP").ToString() + " Ortağımız " + Environment.NewLine;
                     messages = messages + gridView1.GetRowCellValue(i, "ADI").ToString() + " " + gridView1.GetRowCellValue(i, "SOYADI").ToString() + " ," + Environment.NewLine;
                     messages = messages + tarih1.DateTime.Year.ToString() + " " + this.radioGroup1.Properties.Items[radioGroup1.SelectedIndex].Description + " ayı müstahsil bilgileri:" + Environment.NewLine;
 
