@@ -58,9 +58,9 @@ namespace MustahsilOdeme
             // First day of the month after the chosen one, minus one day, gives the last day of
             // the chosen month, which includes Feb 29 in a leap year. The year is always the
             // current year.
-            DateTime ilktariah = new DateTime(DateTime.Now.Year, Convert.ToInt32(radioGroup1.EditValue), 1);
-            ilktariah = ilktariah.AddMonths(1);
-            DateTime sontarihi = ilktariah.AddDays(-1);
+            DateTime ilktarihi = new DateTime(DateTime.Now.Year, Convert.ToInt32(radioGroup1.EditValue), 1);
+            ilktarihi = ilktarihi.AddMonths(1);
+            DateTime sontarihi = ilktarihi.AddDays(-1);
 
             tarih1.DateTime = new DateTime(DateTime.Now.Year, Convert.ToInt32(radioGroup1.EditValue), 1);
             tarih2.DateTime = sontarihi;
@@ -169,9 +169,9 @@ namespace MustahsilOdeme
           
             // Keeps the date range and default descriptions in step with the chosen month, in the
             // same way as at load.
-            DateTime ilktariah = new DateTime(DateTime.Now.Year, Convert.ToInt32(radioGroup1.EditValue), 1);
-            ilktariah = ilktariah.AddMonths(1);
-            DateTime sontarihi = ilktariah.AddDays(-1);
+            DateTime ilktarihi = new DateTime(DateTime.Now.Year, Convert.ToInt32(radioGroup1.EditValue), 1);
+            ilktarihi = ilktarihi.AddMonths(1);
+            DateTime sontarihi = ilktarihi.AddDays(-1);
 
             tarih1.DateTime = new DateTime(DateTime.Now.Year, Convert.ToInt32(radioGroup1.EditValue), 1);
             tarih2.DateTime = sontarihi;
