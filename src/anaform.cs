@@ -845,7 +845,7 @@ namespace MustahsilOdeme
             {
                 // Reuses the last chosen folder if it was saved. A missing or unreadable file
                 // leaves the dialog at its default.
-                var s = System.IO.File.ReadAllText(Path.GetDirectoryName(Application.ExecutablePath) + "\\folderpath.txt");
+                var s = File.ReadAllText(Path.GetDirectoryName(Application.ExecutablePath) + "\\folderpath.txt");
                 dlg.SelectedPath = s;
             }
             catch { }
@@ -853,7 +853,7 @@ namespace MustahsilOdeme
             {
                 
                 folderpath_ = dlg.SelectedPath;
-                System.IO.File.WriteAllText(Path.GetDirectoryName(Application.ExecutablePath) + "\\folderpath.txt",folderpath_);
+                File.WriteAllText(Path.GetDirectoryName(Application.ExecutablePath) + "\\folderpath.txt",folderpath_);
             }
             else
             {
@@ -951,7 +951,7 @@ namespace MustahsilOdeme
         {
             this.Cursor = Cursors.WaitCursor;
 
-            System.Text.StringBuilder builder = new System.Text.StringBuilder();
+            StringBuilder builder = new StringBuilder();
             // The code before the "-" in the chosen reason, for example "001" from "001- Maaş".
             string paratipi = comboBoxEdit1.Text.Split('-')[0];
             double toplam = 0;
@@ -1057,14 +1057,14 @@ namespace MustahsilOdeme
 
             // Code page 28603 is ISO-8859-13. Characters outside it, such as some Turkish letters,
             // are replaced during encoding. An existing file with the same name is overwritten.
-            System.IO.File.WriteAllText(folderpath_ + "\\" + firmadosyaadi + ".txt", builder.ToString(), Encoding.GetEncoding(28603));
+            File.WriteAllText(folderpath_ + "\\" + firmadosyaadi + ".txt", builder.ToString(), Encoding.GetEncoding(28603));
             this.Cursor = Cursors.Default;
         }
         private void denizkaydet(string grup, string folderpath_)
         {
             this.Cursor = Cursors.WaitCursor;
             string firmadosyaadi = "";
-            System.Text.StringBuilder builder = new System.Text.StringBuilder();
+            StringBuilder builder = new StringBuilder();
             string paratipi = comboBoxEdit1.Text.Split('-')[0];
             double toplam = 0;
             int siram = 0;
@@ -1118,7 +1118,7 @@ namespace MustahsilOdeme
 
             // Same encoding and overwrite behaviour as the other bank file. The name depends on
             // the last written row.
-            System.IO.File.WriteAllText(folderpath_ + "\\" + firmadosyaadi + ".txt", builder.ToString(), Encoding.GetEncoding(28603));
+            File.WriteAllText(folderpath_ + "\\" + firmadosyaadi + ".txt", builder.ToString(), Encoding.GetEncoding(28603));
             this.Cursor = Cursors.Default;
         }
 
@@ -1231,7 +1231,7 @@ namespace MustahsilOdeme
 
             // The request is built as one batch: a header resource with the credentials, one block
             // per phone number, then a closing resource.
-            string mesaj = MustahsilOdeme.Properties.Resources.ResourceManager.GetString("sms1").Replace("#baslik#", sms_baslik).Replace("#kullanıcı#", sms_user).Replace("#parola#", sms_parola);
+            string mesaj = Properties.Resources.ResourceManager.GetString("sms1").Replace("#baslik#", sms_baslik).Replace("#kullanıcı#", sms_user).Replace("#parola#", sms_parola);
 
             for (int i = 0; i <= gridView1.DataRowCount - 1; i++)
             {
@@ -1257,7 +1257,7 @@ namespace MustahsilOdeme
                     messages = messages + "Bilginize Sunarız";
 
 
-                    mesaj = mesaj + MustahsilOdeme.Properties.Resources.ResourceManager.GetString("smsmesaj").Replace("#mesaj#", messages).Replace("#telnumara#", gridView1.GetRowCellValue(i, "ceptel").ToString());
+                    mesaj = mesaj + Properties.Resources.ResourceManager.GetString("smsmesaj").Replace("#mesaj#", messages).Replace("#telnumara#", gridView1.GetRowCellValue(i, "ceptel").ToString());
                     DataRow row2 = ModuleClass.smsdata.NewRow();
                     row2["ADI"] = gridView1.GetRowCellValue(i, "ADI").ToString() + " " + gridView1.GetRowCellValue(i, "SOYADI").ToString();
                     row2["TEL"] = gridView1.GetRowCellValue(i, "ceptel").ToString();
@@ -1266,12 +1266,12 @@ namespace MustahsilOdeme
                 }
             }
 
-            mesaj = mesaj + MustahsilOdeme.Properties.Resources.ResourceManager.GetString("sms2");
+            mesaj = mesaj + Properties.Resources.ResourceManager.GetString("sms2");
            
 
             // A copy of the request is saved with the password masked. Masking replaces every
             // occurrence of the password text.
-            System.IO.File.WriteAllText(AppDomain.CurrentDomain.BaseDirectory + "\\sms.txt", mesaj.Replace(sms_parola, "*****"));
+            File.WriteAllText(AppDomain.CurrentDomain.BaseDirectory + "\\sms.txt", mesaj.Replace(sms_parola, "*****"));
 
             string result = "";
             string response = "";
