@@ -267,9 +267,9 @@ namespace MustahsilOdeme
             args.Prompt = "Parola";
             args.DefaultResponse = "";
       
-            baglantiayar ee = new baglantiayar();
-            ee.ShowDialog();
-            ee.Dispose();
+            baglantiayar frm = new baglantiayar();
+            frm.ShowDialog();
+            frm.Dispose();
         }
         private void barLargeButtonItem4_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
@@ -939,8 +939,8 @@ namespace MustahsilOdeme
 
             if (!ModuleClass.bankaolusturhata.Equals(""))
             {
-                kaydethataform ff = new kaydethataform();
-                ff.Show();
+                kaydethataform frm = new kaydethataform();
+                frm.Show();
             }
             MessageBox.Show("Dosya Oluşturma Tamamlandı");
 
@@ -1124,9 +1124,9 @@ namespace MustahsilOdeme
 
         private void barLargeButtonItem7_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Logform gg = new Logform();
-            gg.ShowDialog();
-            gg.Dispose();
+            Logform frm = new Logform();
+            frm.ShowDialog();
+            frm.Dispose();
         }
 
         /// <summary>
@@ -1341,16 +1341,16 @@ namespace MustahsilOdeme
 
         private void barLargeButtonItem10_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            genelsmsform gff = new genelsmsform();
-            gff.ShowDialog();
-            gff.Dispose();
+            genelsmsform frm = new genelsmsform();
+            frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void barLargeButtonItem11_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            smslogform gff = new smslogform();
-            gff.ShowDialog();
-            gff.Dispose();
+            smslogform frm = new smslogform();
+            frm.ShowDialog();
+            frm.Dispose();
         }
     }
 }
